@@ -71,9 +71,10 @@ namespace SilverlightApplication1
                 f1.Status = "img3.png";
             }
             f1.Title = open.File.Name;
-            // The stream is opened only to read its length and stays open after this handler.
+            // The stream is opened only to read its length and is closed at once.
             Stream st = open.File.OpenRead();
             double length = st.Length;
+            st.Close();
             // Size is in units of 1000 bytes, not 1024, with no rounding: 2500 bytes shows as
             // "2.5KB".
             f1.Size = (length / 1000).ToString()+"KB";
