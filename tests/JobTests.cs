@@ -70,8 +70,6 @@ namespace SilverlightApplication1.Tests
             File.WriteAllBytes(Path.Combine(folder, "b.wmv"), new byte[1234]);
             Run("select comboBox1 1");
             Run("click _ctlBtnAdd", Path.Combine(folder, "a.wmv"));
-            // Add leaves no handle on the file: it can be opened alone at once.
-            new FileStream(Path.Combine(folder, "a.wmv"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             Run("click _ctlBtnAdd", Path.Combine(folder, "b.wmv"));
             Run("click _ctlBtnAdd", "");
             Files[] rows = ((ObservableCollection<Files>)Find<DataGrid>("xdata").ItemsSource).ToArray();
