@@ -44,14 +44,11 @@ namespace System.Windows.Controls
         public event EventHandler<RoutedEventArgs> Click;
 
         /// <summary>
-        /// The user's click: Click is raised only while the button is enabled.
+        /// The user's click; the host makes it only on a button that is shown and enabled.
         /// </summary>
         internal void OnClick()
         {
-            if (IsEnabled)
-            {
-                Click?.Invoke(this, new RoutedEventArgs());
-            }
+            Click?.Invoke(this, new RoutedEventArgs());
         }
     }
 
