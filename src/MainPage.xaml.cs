@@ -13,7 +13,7 @@ namespace SilverlightApplication1
     public partial class MainPage : UserControl
     {
         private OpenFileDialog open = new OpenFileDialog();
-        private ObservableCollection<Files> temp = new ObservableCollection<Files>();
+        private ObservableCollection<Files> files = new ObservableCollection<Files>();
         private int count = 0;
 
 
@@ -25,7 +25,7 @@ namespace SilverlightApplication1
         }
         public void BindFile()
         {
-            this.xdata.ItemsSource = temp;
+            this.xdata.ItemsSource = files;
         }
         public void BindCategory() 
         {
@@ -83,8 +83,8 @@ namespace SilverlightApplication1
             // The grid's source is read back so the row lands in whatever collection the grid
             // currently shows; if it is not an ObservableCollection of Files, the Add below
             // throws.
-            temp = xdata.ItemsSource as ObservableCollection<Files>;
-            temp.Add(f1);
+            files = xdata.ItemsSource as ObservableCollection<Files>;
+            files.Add(f1);
             count++;
 
         }
